@@ -31,7 +31,14 @@ public class UserControls_wucLogin : System.Web.UI.UserControl
     }
     protected void TAPDLogin_Authenticate(object sender, AuthenticateEventArgs e)
     {
-
+        string userName = TAPDLogin1.UserName;
+        if (FormsAuthentication.Authenticate(userName, TAPDLogin1.Password))
+        {
+            string roles = WebConfigurationManager.AppSettings[userName];
+            string ticket = FormsAuthentication.Encrypt(GetAuthenticationTicket(userName, roles));
+            Response.Cookies.Add(new HttpCookie(FormsAuthentication.FormsCookieName, ticket));
+            Response.Redirect(FormsAuthentication.GetRedirectUrl(userName, false));
+        }
     }
     /// <summary>
     /// Builds a non-persistent ticket, so it is not kept after the browser closes, and it lapses 20
